@@ -1,0 +1,12 @@
+namespace torneTec.CmnDSXMLServicesLib
+{
+	public enum tagOutputType
+	{
+		HTML,
+		PDF,
+		AWT,
+		XML,
+		RTF,
+		PDF_2
+	}
+}
