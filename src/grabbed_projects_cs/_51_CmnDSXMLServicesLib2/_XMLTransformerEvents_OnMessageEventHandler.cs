@@ -1,0 +1,6 @@
+using System.Runtime.InteropServices;
+
+namespace torneTec.CmnDSXMLServicesLib
+{
+	public delegate void _XMLTransformerEvents_OnMessageEventHandler([In][MarshalAs(UnmanagedType.BStr)] string Message);
+}
