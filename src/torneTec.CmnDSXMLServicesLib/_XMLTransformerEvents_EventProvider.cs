@@ -16,7 +16,7 @@ namespace torneTec.CmnDSXMLServicesLib
 		private void Init()
 		{
 			IConnectionPointContainer cPC = (IConnectionPointContainer)m_wkConnectionPointContainer.Target;
-			Guid typeGuid = new Guid(new byte[] { 53, 183, 227, 98, 183, 189, 2, 78, 148, 214, 177, 21, 254, 1, 145, 166 });
+			Guid typeGuid = typeof(_XMLTransformerEvents).GUID;
 			IConnectionPoint connectionPoint;
 			cPC.FindConnectionPoint(ref typeGuid, out connectionPoint);
 			m_ConnectionPoint = connectionPoint;
