@@ -17,9 +17,7 @@ namespace torneTec.CmnDSXMLServicesLib
 		{
 			IConnectionPointContainer cPC = (IConnectionPointContainer)m_wkConnectionPointContainer.Target;
 			Guid typeGuid = typeof(_XMLTransformerEvents).GUID;
-			IConnectionPoint connectionPoint;
-			cPC.FindConnectionPoint(ref typeGuid, out connectionPoint);
-			m_ConnectionPoint = connectionPoint;
+			cPC.FindConnectionPoint(ref typeGuid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		
@@ -35,9 +33,7 @@ namespace torneTec.CmnDSXMLServicesLib
 						Init();
 					}
 					_XMLTransformerEvents_SinkHelper obj = new _XMLTransformerEvents_SinkHelper();
-					int cookie;
-					m_ConnectionPoint.Advise(obj, out cookie);
-					obj.m_dwCookie = cookie;
+					m_ConnectionPoint.Advise(obj, out obj.m_dwCookie);
 					obj.m_OnMessageDelegate = value;
 					m_aEventSinkHelpers.Add(obj);
 				}
@@ -53,7 +49,7 @@ namespace torneTec.CmnDSXMLServicesLib
 						for (int num = 0; num < count; num++)
 						{
 							_XMLTransformerEvents_SinkHelper sinkHelper = (_XMLTransformerEvents_SinkHelper)m_aEventSinkHelpers[num];
-							bool flag2 = sinkHelper.m_OnMessageDelegate != null && ((Delegate)sinkHelper.m_OnMessageDelegate).Equals(value);
+							bool flag2 = sinkHelper.m_OnMessageDelegate != null && sinkHelper.m_OnMessageDelegate.Equals(value);
 							if (flag2)
 							{
 								m_aEventSinkHelpers.RemoveAt(num);
