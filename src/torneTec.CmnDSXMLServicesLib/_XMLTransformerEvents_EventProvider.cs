@@ -32,10 +32,10 @@ namespace torneTec.CmnDSXMLServicesLib
 					{
 						Init();
 					}
-					_XMLTransformerEvents_SinkHelper obj = new _XMLTransformerEvents_SinkHelper();
-					m_ConnectionPoint.Advise(obj, out obj.m_dwCookie);
-					obj.m_OnMessageDelegate = value;
-					m_aEventSinkHelpers.Add(obj);
+					_XMLTransformerEvents_SinkHelper sinkHelper = new _XMLTransformerEvents_SinkHelper();
+					m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
+					sinkHelper.m_OnMessageDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
